@@ -6,5 +6,6 @@ public static class Program
         var app = new MainView();
         app.Start();
         global::System.Console.Write(app.Print());
+        app.Update();
     }
 }

@@ -49,7 +49,7 @@ public class Page1: Fuse.Controls.Page
         this.temp_eb0 = new global::Fuse.Reactive.EventBinding("loadHandler");
         // The script reaches the router only through the name table entry "router" set up in the
         // static constructor.
-        temp.Code = "function clickHandler() {\n      router.push('page1');\n    }\n\n    module.exports = {\n      clickHandler: clickHandler\n    };";
+        temp.Code = "function loadHandler() {\n      router.push('page1');\n    }\n\n    module.exports = {\n      loadHandler: loadHandler\n    };";
         temp.LineNumber = 4;
         temp.FileName = "Page1.ux";
         temp1.Children.Add(temp2);

@@ -1,19 +1,29 @@
 // Stand-in for the Fuse types that the app calls (the node tree, controls, navigation, triggers and the
-// script host), written from this app's callers. It stands in for the renderer too: instead of drawing, Print gives the tree that would be drawn, one line a node.
+// script host, whose JavaScript runs on Jint), written from this app's callers. It stands in for the
+// renderer too: instead of drawing, Print gives the tree that would be drawn, one line a node.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Jint;
+using Jint.Native;
+using Jint.Native.Function;
+using Jint.Runtime.Interop;
 using Uno;
 
 namespace Fuse
 {
     public class Node
     {
+        // Work left for after the frame that is being drawn, such as the activation of a page.
+        static readonly Queue<Action> deferred = new Queue<Action>();
+
         public string Name { get; set; }
         public Node Parent { get; internal set; }
 
         protected internal virtual void OnRooted() { }
+        protected static void Defer(Action action) => deferred.Enqueue(action);
+        protected static void RunDeferred() { while (deferred.Count > 0) deferred.Dequeue()(); }
 
         // One line for this node, with its type and each value set on it, then its children, indented by depth.
         public string Print(int depth = 0)
@@ -57,7 +67,9 @@ namespace Fuse
 
     public class App : Visual
     {
+        // Starting roots the tree; each update does the work that the last frame left.
         public void Start() => OnRooted();
+        public void Update() => RunDeferred();
     }
 }
 
@@ -121,8 +133,18 @@ namespace Fuse.Controls
         public Page Active { get; private set; }
         protected internal override void OnRooted() { base.OnRooted(); Goto(DefaultPath); }
 
-        // Shows the page of that name.
-        public void Goto(string path) => Active = Children.OfType<Page>().First(p => p.Name == path);
+        // Shows the page of that name, if there is one; a page that becomes active performs its Activated
+        // triggers once the frame is drawn.
+        public bool Goto(string path)
+        {
+            var page = Children.OfType<Page>().FirstOrDefault(p => p.Name == path);
+            if (page != null && page != Active)
+            {
+                Active = page;
+                Defer(() => { foreach (var trigger in page.Children.OfType<Fuse.Navigation.Activated>()) trigger.Perform(); });
+            }
+            return page != null;
+        }
     }
 }
 
@@ -130,7 +152,18 @@ namespace Fuse.Navigation
 {
     public class Router : Node
     {
-        public void Push(string path) { }
+        public List<string> History { get; } = new List<string>();
+        Fuse.Controls.Navigator Navigator => ((Visual)Parent).Children.OfType<Fuse.Controls.Navigator>().First();
+
+        // The history begins with the page that the navigator starts on.
+        protected internal override void OnRooted() => History.Add(Navigator.DefaultPath);
+
+        public void Push(string path)
+        {
+            if (!Navigator.Goto(path)) { Console.Error.WriteLine($"Router: no page is named '{path}'"); return; }
+            History.Add(path);
+            Console.WriteLine($"Router: push {path}, history {string.Join(" > ", History)}");
+        }
     }
 
     public class Activated : Node
@@ -138,6 +171,7 @@ namespace Fuse.Navigation
         public Activated() => Bindings = new NodeList(this);
         public List<Fuse.Triggers.Actions.TriggerAction> Actions { get; } = new List<Fuse.Triggers.Actions.TriggerAction>();
         public NodeList Bindings { get; }
+        public void Perform() { foreach (var action in Actions) action.Perform(this); }
     }
 }
 
@@ -164,6 +198,16 @@ namespace Fuse.Reactive
         public string Code { get; set; }
         public int LineNumber { get; set; }
         public string FileName { get; set; }
+        public JsValue Exports { get; private set; }
+
+        // Runs the code when its page enters the started tree, with module.exports and each name of the
+        // name table standing for the object at the same position; calls reach .NET members whatever their case.
+        protected internal override void OnRooted()
+        {
+            var engine = new Engine(o => o.Interop.TypeResolver = new TypeResolver { MemberNameComparer = StringComparer.OrdinalIgnoreCase });
+            for (var i = 0; i < names.Objects.Count; i++) engine.SetValue(names.Entries[i], names.Objects[i]);
+            Exports = engine.Execute("var module = { exports: {} };").Execute(Code, FileName).Evaluate("module.exports");
+        }
     }
 
     public class EventBinding : Node
@@ -171,6 +215,13 @@ namespace Fuse.Reactive
         public EventBinding(string key) => Key = key;
         public string Key { get; }
 
-        public void OnEvent(object sender, EventArgs args) { }
+        // Calls the function that the nearest script above the binding exports under its key.
+        public void OnEvent(object sender, EventArgs args)
+        {
+            for (var node = Parent; node != null; node = node.Parent)
+                foreach (var script in (node as Visual)?.Children.OfType<JavaScript>() ?? Enumerable.Empty<JavaScript>())
+                    if (script.Exports?.Get(Key) is Function function) { function.Call(); return; }
+            Console.Error.WriteLine($"EventBinding: no script exports '{Key}'");
+        }
     }
 }

@@ -10,6 +10,7 @@ public class AppTests
     {
         var app = new MainView();
         app.Start();
+        app.Update();
         return app;
     }
 
@@ -44,5 +45,28 @@ public class AppTests
         Assert.Equal(("FuseCore", "roboto-regular-de906226.ttf"), (file.Bundle, file.Name));
         var program = FuseControls_bundle.SolidRectangle2f148815;
         Assert.Equal((1, 1, "b"), (program.ConstantCount, program.AttributeCount, program.Names[0]));
+    }
+
+    [Fact]
+    public void ActivationPushesPage1OnTheRouter()
+    {
+        var app = Started();
+        Assert.Equal(new[] { "page1", "page1" }, app.router.History);
+        Assert.Same(app.page1, app.Children.OfType<Navigator>().Single().Active);
+    }
+
+    [Fact]
+    public void AnUnknownPathOrHandlerIsReportedAndChangesNothing()
+    {
+        var app = Started();
+        var error = new StringWriter();
+        Console.SetError(error);
+        app.router.Push("page2");
+        var binding = new Fuse.Reactive.EventBinding("missingHandler");
+        app.page1.Children.Add(binding);
+        binding.OnEvent(app, EventArgs.Empty);
+        Assert.Equal("Router: no page is named 'page2'\nEventBinding: no script exports 'missingHandler'\n", error.ToString());
+        Assert.Equal(new[] { "page1", "page1" }, app.router.History);
+        Assert.Same(app.page1, app.Children.OfType<Navigator>().Single().Active);
     }
 }
